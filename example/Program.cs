@@ -38,7 +38,7 @@ public static class Program {
 			Wall("kabe2", "sen_ge_panchi01", "sen_ge_panchi06", "ani_ge_chicken_koke03", "sen_ge_bom07").AddComponent<sound2>();
 			Wall("kabe3", "sen_ge_panchi05", "sen_ge_panchi09", "kan_ge_iwaoti01", "sen_ge_taihou01").AddComponent<sound3>();
 			Wall("kabe4", "kan_ge_kieda_oru02", "kan_ge_kieda_oru04", "ani_ge_uguisu01", "sen_ge_bom17").AddComponent<sound4>();
-			GameObject.Find("kabe1").AddComponent<sound>();//フィールドで壁を探すので壁の後
+			GameObject.Find("kabe1").AddComponent<sound>();//壁1に付く
 		} else if (name == "GameEnd") {
 			new GameObject("UI2").AddComponent<UI2>();
 		}

@@ -5,8 +5,8 @@ public class sound : MonoBehaviour {//音を鳴らす
 //***************変数宣言***************
 	private AudioSource naguri1;//なぐり1
 	private AudioSource sen_ge_panchi08;//パンチ8
-	private GameObject target1 = GameObject.Find("kabe1");//壁1
-	private GameObject target2 = GameObject.Find("kabe2");//壁2
+	private GameObject target1;//壁1
+	private GameObject target2;//壁2
 
 
 //******参照部分******
@@ -14,6 +14,8 @@ public class sound : MonoBehaviour {//音を鳴らす
 		AudioSource[] audioSources = GetComponents<AudioSource>();
 		naguri1 = audioSources[0];
 		sen_ge_panchi08 = audioSources[1];
+		target1 = GameObject.Find("kabe1");//壁はStartで探す
+		target2 = GameObject.Find("kabe2");
 	}
 	
 

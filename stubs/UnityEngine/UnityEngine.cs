@@ -35,16 +35,22 @@ namespace UnityEngine {
 		public string name;
 		public Transform transform = new Transform();
 		public List<Component> components = new List<Component>();
+		static bool constructing;//コンポーネントを作っている間（エンジンと同じく Find できない）
 
 		public GameObject (string name) { this.name = name; scene.Add(this); }
 		public T AddComponent<T> () where T : Component, new() {
-			T c = new T();
+			T c;
+			constructing = true;
+			try { c = new T(); } finally { constructing = false; }
 			c.gameObject = this;
 			components.Add(c);
 			return c;
 		}
 		public T[] GetComponents<T> () { return components.OfType<T>().ToArray(); }
-		public static GameObject Find (string name) { return scene.Find(o => o.name == name); }
+		public static GameObject Find (string name) {
+			if (constructing) throw new InvalidOperationException("Find is not allowed in a constructor; call it in Start");
+			return scene.Find(o => o.name == name);
+		}
 		public static implicit operator bool (GameObject o) { return (object)o != null; }
 	}
 
