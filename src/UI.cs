@@ -18,19 +18,19 @@ public class UI : MonoBehaviour {
 
 	}
 	void OnGUI(){
-		float paneltop = Screen.width;
-		float panelleft = Screen.height;
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height;
 	
 		//「殴った回数コメント」
 		GUI.Label(new Rect(500, 55, 200, 100), "殴った回数" + Score, style);
 		
 		//成績ボタン
-		if(GUI.Button(new Rect(0, 0, paneltop * 3 / 12, panelleft / 12), "成績")) {
+		if(GUI.Button(new Rect(0, 0, screenWidth * 3 / 12, screenHeight / 12), "成績")) {
 			Application.LoadLevel("GameEnd");//GameEndシーンを読み込む
 			Debug.Log("push!");
 		}
 		//壁変更機能
-		if(GUI.Button(new Rect(0, 50, paneltop * 3 / 12, panelleft / 12), "壁変更")) {
+		if(GUI.Button(new Rect(0, 50, screenWidth * 3 / 12, screenHeight / 12), "壁変更")) {
 			
 			if(count == 3){
 				count = 0;//4回目のボタン押しではまた壁が変更される

@@ -20,8 +20,8 @@ public class UI2 : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		float paneltop = Screen.width;
-		float panelleft = Screen.height; 
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height; 
 		
 		//「殴った回数コメント」
 		GUI.Label(new Rect(20, 150, 200, 100), "今回殴った回数 " + UI.Score, style);
@@ -49,12 +49,12 @@ public class UI2 : MonoBehaviour {
 	
 	
 		//終わるボタン
-		if(GUI.Button(new Rect(300, 400, paneltop * 3 / 12, panelleft / 12), "終わる")) {
+		if(GUI.Button(new Rect(300, 400, screenWidth * 3 / 12, screenHeight / 12), "終わる")) {
 			Debug.Log("push!");
 			Application.Quit();
 		
 		//続けるボタン
-		}else if(GUI.Button(new Rect(300, 500, paneltop * 3 / 12, panelleft / 12), "まだ続ける")) {
+		}else if(GUI.Button(new Rect(300, 500, screenWidth * 3 / 12, screenHeight / 12), "まだ続ける")) {
 			Debug.Log("push!");
 			Application.LoadLevel("kabe");//読み込み
 		}

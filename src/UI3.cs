@@ -26,21 +26,21 @@ public class UI3 : MonoBehaviour {
 	
 	void OnGUI(){
 		//GUI関係の関数
-		float paneltop = Screen.width;//ボタン調整
-		float panelleft = Screen.height;//ボタン調整
+		float screenWidth = Screen.width;//ボタン調整
+		float screenHeight = Screen.height;//ボタン調整
 		
 		GUI.Label(new Rect(290, 250, 200, 100), "無限壁殴り", style1);//「無限壁殴り」表示
 		GUI.Label(new Rect(250, 320, 200, 100), "目指せ！壁殴り代行", style2);//「目指せ！壁殴り代行」表示
 		
 		//「始めるボタン」：クリックするとスタート
-		if(GUI.Button(new Rect(50, 550, paneltop * 3 / 12, panelleft / 12), "始める")) {
+		if(GUI.Button(new Rect(50, 550, screenWidth * 3 / 12, screenHeight / 12), "始める")) {
 			sen_ge_hasai02.PlayOneShot(sen_ge_hasai02.clip);//音を鳴らす
 			Debug.Log("push!");//デバッグ
 			Application.LoadLevel("kabe");//重要：壁のシーンを呼び出す
 		}
 		
 			//「やっぱりやめるボタン」：クリックするとアプリ終了
-		if(GUI.Button(new Rect(550, 550, paneltop * 3 / 12, panelleft / 12), "やっぱりやめる")){
+		if(GUI.Button(new Rect(550, 550, screenWidth * 3 / 12, screenHeight / 12), "やっぱりやめる")){
 			Debug.Log("push!");//デバッグ
 			Application.Quit();//アプリ終了
 		}
